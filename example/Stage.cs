@@ -1,6 +1,7 @@
 // The engine's part for one script: builds its scene as the editor's inspector leaves it, presses
 // its buttons, lets time pass and prints what a player would see. README gives the steps.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +13,7 @@ public class Stage
 {
 	static readonly Assembly game = typeof(Loading).Assembly;
 	public MonoBehaviour script;
+	readonly List<GameObject> placed = new List<GameObject>();
 	int scenes;
 	bool shown;
 
@@ -30,6 +32,7 @@ public class Stage
 	public void Build(string scriptName)
 	{
 		Engine.Clear();
+		placed.Clear();
 		Application.loadedLevel = ++scenes;
 		shown = false;
 		new GameObject("Click").AddComponent<AudioSource>();
@@ -66,11 +69,16 @@ public class Stage
 		else if (pair.Length == 2)
 			PlayerPrefs.SetInt(pair[0], int.Parse(pair[1]));
 		else if (step[0] == '+')
-			new GameObject(step.Substring(1)) { tag = step.Substring(1) };
+			placed.Add(new GameObject(step.Substring(1)) { tag = step.Substring(1) });
 		else if (step[0] == '-')
 			(GameObject.FindGameObjectWithTag(step.Substring(1)) ?? GameObject.Find(step.Substring(1))).SetActive(false);
 		else if (plus > 0)
-			(GameObject.Find(step.Substring(0, plus)) ?? new GameObject(step.Substring(0, plus))).AddComponent(Find(step.Substring(plus + 1)));
+		{
+			GameObject holder = GameObject.Find(step.Substring(0, plus));
+			if (holder == null)
+				placed.Add(holder = new GameObject(step.Substring(0, plus)));
+			holder.AddComponent(Find(step.Substring(plus + 1)));
+		}
 		else
 		{
 			// Nothing can be pressed before the scene's first frame is shown.
@@ -96,6 +104,8 @@ public class Stage
 			o.AppendLine("address opened: " + Application.urlOpened);
 		foreach (FieldInfo field in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			o.AppendLine(field.Name + ": " + Show(field.GetValue(script)));
+		foreach (GameObject g in placed)
+			o.AppendLine("placed " + g.name + ": " + Show(g));
 		foreach (Component c in script.gameObject.GetComponents<Component>())
 			if (c != script && !(c is Transform))
 				o.AppendLine(c.GetType().Name + ": " + Show(c));

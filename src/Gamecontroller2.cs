@@ -1000,7 +1000,7 @@ public class Gamecontroller2 : MonoBehaviour {
 			{
 				
 				// Same reward table for each animal: levels 1–7 rise from 50/5/20 to 200/50/90
-				// coins/gold/cash, then 8 gives 100/220/70, 9 gives 240/90/120, and 10 gives
+				// coins/gold/cash, then 8 gives 220/70/100, 9 gives 240/90/120, and 10 gives
 				// 270/100/150.
 				if(LevelSelection1.StagLevel == 1)
 				{
@@ -1070,11 +1070,11 @@ public class Gamecontroller2 : MonoBehaviour {
 				}
 				if(LevelSelection1.StagLevel == 8)
 				{
-					coins = 100;
+					coins = 220;
 					
-					gold = 220;
+					gold = 70;
 					
-					cash = 70;
+					cash = 100;
 				}
 				if(LevelSelection1.StagLevel == 9)
 				{
@@ -1165,11 +1165,11 @@ public class Gamecontroller2 : MonoBehaviour {
 				}
 				if(LevelSelection2.LionLevel == 8)
 				{
-					coins = 100;
+					coins = 220;
 					
-					gold = 220;
+					gold = 70;
 					
-					cash = 70;
+					cash = 100;
 				}
 				if(LevelSelection2.LionLevel == 9)
 				{
@@ -1264,11 +1264,11 @@ public class Gamecontroller2 : MonoBehaviour {
 				}
 				if(LevelSelection3.ElephantLevel == 8)
 				{
-					coins = 100;
+					coins = 220;
 					
-					gold = 220;
+					gold = 70;
 					
-					cash = 70;
+					cash = 100;
 				}
 				if(LevelSelection3.ElephantLevel == 9)
 				{
@@ -1357,11 +1357,11 @@ public class Gamecontroller2 : MonoBehaviour {
 				}
 				if(LevelSelection5.HIPPOPOTAMUS == 8)
 				{
-					coins = 100;
+					coins = 220;
 					
-					gold = 220;
+					gold = 70;
 					
-					cash = 70;
+					cash = 100;
 				}
 				if(LevelSelection5.HIPPOPOTAMUS == 9)
 				{

@@ -125,119 +125,127 @@ public class LevelSelection : MonoBehaviour
 			ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 			ADManager.BackPress();
 		}
-		// Every flag is checked whatever group is shown, so a stored flag from another group
-		// reaches a lock field that was never looked up; "lv10" and "lv20" have no lock to hide
-		// here.
-		if (PlayerPrefs.GetInt ("lv1") == 1) 
-		{ 
-			l2.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv2") == 1) 
-		{ 
-			l3.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv3") == 1) 
-		{ 
-			l4.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv4") == 1) 
-		{ 
-			l5.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv5") == 1) 
-		{ 
-			l6.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv6") == 1) 
-		{ 
-			l7.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv7") == 1) 
-		{ 
-			l8.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv8") == 1) 
-		{ 
-			l9.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv9") == 1) 
-		{ 
-			l10.SetActive (false);
-		}
-
-		if (PlayerPrefs.GetInt ("lv11") == 1) 
-		{ 
-			l12.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv12") == 1) 
-		{ 
-			l13.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv13") == 1) 
-		{ 
-			l14.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv14") == 1) 
-		{ 
-			l15.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv15") == 1) 
-		{ 
-			l16.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv16") == 1) 
-		{ 
-			l17.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv17") == 1) 
-		{ 
-			l18.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv18") == 1) 
-		{ 
-			l19.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv19") == 1) 
-		{ 
-			l20.SetActive (false);
+		// Only the shown group's flags are checked, as only its locks were looked up in Start;
+		// "lv10" and "lv20" have no lock to hide here.
+		if(SceneSelection.sceneNo == 1)
+		{
+			if (PlayerPrefs.GetInt ("lv1") == 1) 
+			{ 
+				l2.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv2") == 1) 
+			{ 
+				l3.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv3") == 1) 
+			{ 
+				l4.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv4") == 1) 
+			{ 
+				l5.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv5") == 1) 
+			{ 
+				l6.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv6") == 1) 
+			{ 
+				l7.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv7") == 1) 
+			{ 
+				l8.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv8") == 1) 
+			{ 
+				l9.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv9") == 1) 
+			{ 
+				l10.SetActive (false);
+			}
 		}
 
-		if (PlayerPrefs.GetInt ("lv21") == 1) 
-		{ 
-			l22.SetActive (false);
+		if(SceneSelection.sceneNo == 2)
+		{
+			if (PlayerPrefs.GetInt ("lv11") == 1) 
+			{ 
+				l12.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv12") == 1) 
+			{ 
+				l13.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv13") == 1) 
+			{ 
+				l14.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv14") == 1) 
+			{ 
+				l15.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv15") == 1) 
+			{ 
+				l16.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv16") == 1) 
+			{ 
+				l17.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv17") == 1) 
+			{ 
+				l18.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv18") == 1) 
+			{ 
+				l19.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv19") == 1) 
+			{ 
+				l20.SetActive (false);
+			}
 		}
-		if (PlayerPrefs.GetInt ("lv22") == 1) 
-		{ 
-			l23.SetActive (false);
+
+		if(SceneSelection.sceneNo == 3)
+		{
+			if (PlayerPrefs.GetInt ("lv21") == 1) 
+			{ 
+				l22.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv22") == 1) 
+			{ 
+				l23.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv23") == 1) 
+			{ 
+				l24.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv24") == 1) 
+			{ 
+				l25.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv25") == 1) 
+			{ 
+				l26.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv26") == 1) 
+			{ 
+				l27.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv27") == 1) 
+			{ 
+				l28.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv28") == 1) 
+			{ 
+				l29.SetActive (false);
+			}
+			if (PlayerPrefs.GetInt ("lv29") == 1) 
+			{ 
+				l30.SetActive (false);
+			}		
 		}
-		if (PlayerPrefs.GetInt ("lv23") == 1) 
-		{ 
-			l24.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv24") == 1) 
-		{ 
-			l25.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv25") == 1) 
-		{ 
-			l26.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv26") == 1) 
-		{ 
-			l27.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv27") == 1) 
-		{ 
-			l28.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv28") == 1) 
-		{ 
-			l29.SetActive (false);
-		}
-		if (PlayerPrefs.GetInt ("lv29") == 1) 
-		{ 
-			l30.SetActive (false);
-		}		
 	}
 
 	/// <summary>
