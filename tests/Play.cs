@@ -28,8 +28,7 @@ public abstract class Play
 	protected void Run(string script, params string[] steps)
 	{
 		stage.Build(script);
-		foreach (string step in steps)
-			stage.Step(step);
+		Steps(steps);
 	}
 
 	protected void Steps(params string[] steps)
