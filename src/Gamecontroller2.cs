@@ -1381,6 +1381,98 @@ public class Gamecontroller2 : MonoBehaviour {
 					
 				}
 				
+				//zebra
+				if(LevelSelection4.Zebra == 1)
+				{
+					coins = 50;
+					
+					gold = 5;
+					
+					cash = 20;
+					
+				}
+				if(LevelSelection4.Zebra == 2)
+				{
+					coins = 70;
+					
+					gold = 10;
+					
+					cash = 30;
+					
+				}
+				if(LevelSelection4.Zebra == 3)
+				{
+					coins = 90;
+					
+					gold = 15;
+					
+					cash = 40;
+					
+				}
+				if(LevelSelection4.Zebra == 4)
+				{
+					coins = 110;
+					
+					gold = 20;
+					
+					cash = 50;
+					
+				}
+				if(LevelSelection4.Zebra == 5)
+				{
+					coins = 130;
+					
+					gold = 25;
+					
+					cash = 60;
+					
+				}
+				if(LevelSelection4.Zebra == 6)
+				{
+					coins = 150;
+					
+					gold = 30;
+					
+					cash = 70;
+					
+				}
+				
+				if(LevelSelection4.Zebra == 7)
+				{
+					coins = 200;
+					
+					
+					gold = 50;
+					
+					cash = 90;
+					
+				}
+				if(LevelSelection4.Zebra == 8)
+				{
+					coins = 220;
+					
+					gold = 70;
+					
+					cash = 100;
+				}
+				if(LevelSelection4.Zebra == 9)
+				{
+					coins = 240;
+					
+					gold = 90;
+					
+					cash = 120;
+				}
+				if(LevelSelection4.Zebra == 10)
+				{
+					coins = 270;
+					
+					gold = 100;
+					
+					cash = 150;
+					
+				}
+				
 				
 				
 				

@@ -158,14 +158,16 @@ public class HuntRules : Play
 		Assert.NotNull(Application.urlOpened);
 	}
 
-	[Fact]
-	public void LevelEightPaysTheRewardItsPickerShows()
+	[Theory]
+	[InlineData("LevelSelection1", "lv8")]
+	[InlineData("LevelSelection4", "lv38")]
+	public void LevelEightPaysTheRewardItsPickerShows(string picker, string key)
 	{
-		Run("LevelSelection1", "lv8", "Letshunt");
+		Run(picker, "lv8", "Letshunt");
 		string shown = Text("Coin") + " " + Text("Gold") + " " + Text("Cash");
 		Run("Gamecontroller2", "M4+WeaponBehavior", "ShootGun+WeaponBehavior", "M200+WeaponBehavior", "DubbleBarel+WeaponBehavior", "Sniper+WeaponBehavior", "+Friend", "+Friend", "wait:0.1");
 		Assert.Equal(shown, Text("Totalcoin") + " " + Text("totalGold") + " " + Text("totalCash"));
-		Assert.Equal(1, PlayerPrefs.GetInt("lv8"));
+		Assert.Equal(1, PlayerPrefs.GetInt(key));
 	}
 }
 
