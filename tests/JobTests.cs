@@ -1,6 +1,7 @@
 using GooglePlayGames;
 using GooglePlayGames.BasicApi;
 using GooglePlayGames.Native;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -68,6 +69,15 @@ public class JobTests : Play
 		Assert.Equal("lv-2", Application.levelAskedFor);
 		Steps("back");
 		Assert.Equal("Scenes", Application.levelAskedFor);
+		// Group two, level 1 cleared: only the shown group's locks are looked at.
+		TextWriter stderr = System.Console.Error;
+		StringWriter log = new StringWriter();
+		System.Console.SetError(log);
+		Run("LevelSelection", "SceneSelection.sceneNo=2", "12+Image", "13+Image", "lv1=1", "lv11=1", "wait:0.2");
+		System.Console.SetError(stderr);
+		Assert.Null(GameObject.Find("12"));
+		Assert.NotNull(GameObject.Find("13"));
+		Assert.Equal("", log.ToString());
 	}
 
 	[Fact]

@@ -1,4 +1,3 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -27,19 +26,6 @@ public class LevelPickerRules : Play
 	{
 		Run("LevelSelection5", "wait:0.1", "Escape", "wait:0.1");
 		Assert.Equal("Startmenu", Application.levelAskedFor);
-	}
-
-	[Fact]
-	public void ThirtyLevelPickerOpensTheShownGroupsLocksByItsOwnFlags()
-	{
-		TextWriter stderr = System.Console.Error;
-		StringWriter log = new StringWriter();
-		System.Console.SetError(log);
-		Run("LevelSelection", "SceneSelection.sceneNo=2", "12+Image", "13+Image", "lv1=1", "lv11=1", "wait:0.2");
-		System.Console.SetError(stderr);
-		Assert.Null(GameObject.Find("12"));
-		Assert.NotNull(GameObject.Find("13"));
-		Assert.Equal("", log.ToString());
 	}
 }
 
