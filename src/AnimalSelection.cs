@@ -19,7 +19,7 @@ public class AnimalSelection : MonoBehaviour
 	 private int counter;
 	public AudioClip click;
 	
-	GameObject ausioSource;
+	GameObject audioSource;
 	GameObject letshunting;
 
 
@@ -35,7 +35,7 @@ public class AnimalSelection : MonoBehaviour
 		ADManager.ShowNativeBanner_Small(280,80,3,"Small");
 		ADManager.ShowBanner(1);
 		// Click sounds come from the AudioSource on the object named "Click".
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 		// Counter 5 and these amounts match Hippo(), so pressing start before any choice goes to
 		// "lvlselection 5".
 		counter = 5;
@@ -74,7 +74,7 @@ public class AnimalSelection : MonoBehaviour
 	
 	public void stag()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		// Counter numbers do not follow button order: stag 1, Loin 2, Elephant 3, Zebra 4, Hippo
 		// 5.
 		counter = 1;
@@ -91,7 +91,7 @@ public class AnimalSelection : MonoBehaviour
     }
 	public void Elephant()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		counter = 3;
 		Cash.text = "40000";
 		Coin.text  = "70000";
@@ -105,7 +105,7 @@ public class AnimalSelection : MonoBehaviour
     }	
 	public void Loin()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		counter = 2;
 		Cash.text = "50000";
 		Coin.text  = "80000";
@@ -119,7 +119,7 @@ public class AnimalSelection : MonoBehaviour
     }	
 	public void Zebra()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		counter = 4;
 		Cash.text = "60000";
 		Coin.text  = "90000";
@@ -133,7 +133,7 @@ public class AnimalSelection : MonoBehaviour
     }	
 	public void Hippo()
 	{
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		counter = 5;
 		Cash.text = "20000";
 		Coin.text  = "50000";
@@ -152,7 +152,7 @@ public class AnimalSelection : MonoBehaviour
 	/// </summary>
 	public void Letshunt()
 	{
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (counter == 1)
         {
             Application.LoadLevel("lvlselection 1");
@@ -176,7 +176,7 @@ public class AnimalSelection : MonoBehaviour
 	{
         ADManager.BackPress();
 		Application.LoadLevel ("Scenes");
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	
 	public void stop()

@@ -48,7 +48,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	int counter, pasuecounter;
 
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 
 	bool onebool;
 
@@ -830,7 +830,7 @@ public class Gamecontroller2 : MonoBehaviour {
 		// Reset here because the static keeps its value from the previous run of this scene.
 		lvlfailled = false; // level failled false
 
-		ausioSource = GameObject.Find("Click");
+		audioSource = GameObject.Find("Click");
 
 		pause = false;
 		clear = false;
@@ -1815,9 +1815,9 @@ public class Gamecontroller2 : MonoBehaviour {
 		LevelSelection4.Zebra = 0;
 		LevelSelection5.HIPPOPOTAMUS = 0;
 
-		// ausioSource comes from GameObject.Find("Click") in Start, so every button handler
+		// audioSource comes from GameObject.Find("Click") in Start, so every button handler
 		// depends on that object existing in the scene.
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		
 		// Each sceneN flag picks the selection screen of the animal whose menu was used to start
 		// this level.
@@ -1863,7 +1863,7 @@ public class Gamecontroller2 : MonoBehaviour {
 		
 		ADManager.HideBanner();
 		
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		
 		paused.SetActive(false);
 		Heath.SetActive (true);
@@ -1882,7 +1882,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	// When pused button is pressed
 	public void Paused()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		
 		// Setting pause to false here does not affect the pause screen, which is driven by the
 		// paused object and timeScale.
@@ -1914,7 +1914,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	// When restart button is pressed
 	public void restart()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);	
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);	
 		
 		
 		// Set before reloading because timeScale persists into the reloaded scene, and the fail or
@@ -1929,7 +1929,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	// When scene button is pressed
 	public void scene()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);		
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);		
 		// The selections are zeroed after this call, which still runs in the same frame, so the
 		// next level's Awake sees them as 0.
 		Application.LoadLevel ("Scenes");
@@ -1954,7 +1954,7 @@ public class Gamecontroller2 : MonoBehaviour {
 		LevelSelection5.HIPPOPOTAMUS = 0;
 
 		
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		
 		ADManager.HideNativeBanner("Small2");
 
@@ -1971,7 +1971,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	public void rate() // when review btn is press
 	{
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.safarigame");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 	
 	

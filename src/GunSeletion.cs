@@ -33,13 +33,13 @@ public class GunSeletion : MonoBehaviour {
     int counter;
 
     public AudioClip click;
-    GameObject ausioSource;
+    GameObject audioSource;
     GameObject letshunting;
     void Start()
     {
         // Starting at 1 shows the double barrel first.
         counter = 1;
-        ausioSource = GameObject.Find("Click");
+        audioSource = GameObject.Find("Click");
         ADManager.HideNativeBanner("Large");
         ADManager.HideNativeBanner("Large2");
         ADManager.HideNativeBanner("Small2");
@@ -57,7 +57,7 @@ public class GunSeletion : MonoBehaviour {
     /// </summary>
     public void arrowleft()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (counter >= 1 )
         {
             counter++;
@@ -70,7 +70,7 @@ public class GunSeletion : MonoBehaviour {
     /// </summary>
     public void arrowright()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (counter <= 5 )
         {
             counter--;
@@ -428,7 +428,7 @@ public class GunSeletion : MonoBehaviour {
     /// </summary>
     public void Buyguns()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (M4panel.activeInHierarchy && PlayerPrefs.GetInt("M4") != 1)
         {
             int totalcoins = PlayerPrefs.GetInt("Totalcoin");
@@ -515,7 +515,7 @@ public class GunSeletion : MonoBehaviour {
     /// </summary>
     public void select()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         if (Lock.activeInHierarchy)
         {
             Pleasebuy.SetActive(true);
@@ -551,7 +551,7 @@ public class GunSeletion : MonoBehaviour {
     public void Back()
     {
         ADManager.BackPress();
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.LoadLevel("Startmenu");
     }
     /// <summary>
@@ -560,19 +560,19 @@ public class GunSeletion : MonoBehaviour {
     public void buyCoin()
     {
         ADManager.BackPress();
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         BuyCoinPanel.SetActive(true);
         UnabletoBuyPanel.SetActive(false);
     }
     public void buyCash()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         BuyCashPanel.SetActive(true);
         UnabletoBuyPanel.SetActive(false);
     }
     public void buyGold()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         BuyGoldPanel.SetActive(true);
         UnabletoBuyPanel.SetActive(false);
     }
@@ -581,7 +581,7 @@ public class GunSeletion : MonoBehaviour {
     /// </summary>
     public void BackbuyCoin()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         BuyCoinPanel.SetActive(false);
         BuyGoldPanel.SetActive(false);
         BuyCashPanel.SetActive(false);
@@ -593,7 +593,7 @@ public class GunSeletion : MonoBehaviour {
     /// </summary>
     public void CashToCoin()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         int Gettotalcash = PlayerPrefs.GetInt("Totalcash");
         int getTotlacoins = PlayerPrefs.GetInt("Totalcoin");
         if (Gettotalcash>0)
@@ -616,7 +616,7 @@ public class GunSeletion : MonoBehaviour {
     /// </summary>
     public void GoldToCoin()
     {
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         int Gettotalgold = PlayerPrefs.GetInt("Totalgold");
         int getTotlacoins = PlayerPrefs.GetInt("Totalcoin");
         if (Gettotalgold>0)

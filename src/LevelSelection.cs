@@ -47,7 +47,7 @@ public class LevelSelection : MonoBehaviour
 
 
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 
 
 	/// <summary>
@@ -64,7 +64,7 @@ public class LevelSelection : MonoBehaviour
 
 		Time.timeScale = 1f;
 		LevelNo = 0;
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 
 
 		// Only the locks of the current group are looked up; locks 1, 11 and 21 are never looked
@@ -122,7 +122,7 @@ public class LevelSelection : MonoBehaviour
 			// LoadLevel switches scenes only after this frame ends, so the click and BackPress
 			// below still run, though the click may be cut off by the scene change.
 			Application.LoadLevel("Startmenu");
-			ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+			audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 			ADManager.BackPress();
 		}
 		// Only the shown group's flags are checked, as only its locks were looked up in Start;
@@ -260,70 +260,70 @@ public class LevelSelection : MonoBehaviour
 		StartCoroutine ("gameplay");
 		loading.SetActive (true);
 		LevelNo = 1;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv2()
 	{
 		StartCoroutine ("gameplay");
 		loading.SetActive (true);
 		LevelNo = 2;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv3()
 	{
 		StartCoroutine ("gameplay");
 		loading.SetActive (true);
 		LevelNo = 3;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv4()
 	{
 		StartCoroutine ("gameplay");
 		loading.SetActive (true);
 		LevelNo = 4;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv5()
 	{
 		StartCoroutine ("gameplay");
 		loading.SetActive (true);
 		LevelNo = 5;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv6()
 	{
 		StartCoroutine ("gameplay");
 		loading.SetActive (true);
 		LevelNo = 6;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv7()
 	{
 		StartCoroutine ("gameplay");
 		loading.SetActive (true);
 		LevelNo = 7;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv8()
 	{
 		StartCoroutine ("gameplay");
 		loading.SetActive (true);
 		LevelNo = 8;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv9()
 	{
 		StartCoroutine ("gameplay");
 		loading.SetActive (true);
 		LevelNo = 9;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv10()
 	{
 		StartCoroutine ("gameplay");
 		loading.SetActive (true);
 		LevelNo = 10;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 
 	/// <summary>
@@ -334,70 +334,70 @@ public class LevelSelection : MonoBehaviour
 		StartCoroutine ("gameplay1");
 		loading.SetActive (true);
 		LevelNo = 11;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv12()
 	{
 		StartCoroutine ("gameplay1");
 		loading.SetActive (true);
 		LevelNo = 12;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv13()
 	{
 		StartCoroutine ("gameplay1");
 		loading.SetActive (true);
 		LevelNo = 13;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv14()
 	{
 		StartCoroutine ("gameplay1");
 		loading.SetActive (true);
 		LevelNo = 14;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv15()
 	{
 		StartCoroutine ("gameplay1");
 		loading.SetActive (true);
 		LevelNo = 15;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv16()
 	{
 		StartCoroutine ("gameplay1");
 		loading.SetActive (true);
 		LevelNo = 16;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv17()
 	{
 		StartCoroutine ("gameplay1");
 		loading.SetActive (true);
 		LevelNo = 17;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv18()
 	{
 		StartCoroutine ("gameplay1");
 		loading.SetActive (true);
 		LevelNo = 18;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv19()
 	{
 		StartCoroutine ("gameplay1");
 		loading.SetActive (true);
 		LevelNo = 19;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv20()
 	{
 		StartCoroutine ("gameplay1");
 		loading.SetActive (true);
 		LevelNo = 20;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 
 	/// <summary>
@@ -408,70 +408,70 @@ public class LevelSelection : MonoBehaviour
 		StartCoroutine ("gameplay2");
 		loading.SetActive (true);
 		LevelNo = 21;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv22()
 	{
 		StartCoroutine ("gameplay2");
 		loading.SetActive (true);
 		LevelNo = 22;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv23()
 	{
 		StartCoroutine ("gameplay2");
 		loading.SetActive (true);
 		LevelNo = 23;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv24()
 	{
 		StartCoroutine ("gameplay2");
 		loading.SetActive (true);
 		LevelNo = 24;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv25()
 	{
 		StartCoroutine ("gameplay2");
 		loading.SetActive (true);
 		LevelNo = 25;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv26()
 	{
 		StartCoroutine ("gameplay2");
 		loading.SetActive (true);
 		LevelNo = 26;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv27()
 	{
 		StartCoroutine ("gameplay2");
 		loading.SetActive (true);
 		LevelNo = 27;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv28()
 	{
 		StartCoroutine ("gameplay2");
 		loading.SetActive (true);
 		LevelNo = 28;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv29()
 	{
 		StartCoroutine ("gameplay2");
 		loading.SetActive (true);
 		LevelNo = 29;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	public void lv30()
 	{
 		StartCoroutine ("gameplay2");
 		loading.SetActive (true);
 		LevelNo = 30;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	/// <summary>
 	/// Goes back to "Scenes", the group picker, rather than the start menu used by the back key.
@@ -479,7 +479,7 @@ public class LevelSelection : MonoBehaviour
 	public void back()
 	{
 		Application.LoadLevel ("Scenes");
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		ADManager.BackPress();
 	}	
 	/// <summary>

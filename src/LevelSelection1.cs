@@ -32,7 +32,7 @@ public class LevelSelection1 : MonoBehaviour
 	public static bool scene1;
 
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 
 	private int Totalcoins;
 	private GameObject letshunting;
@@ -58,7 +58,7 @@ public class LevelSelection1 : MonoBehaviour
 		Time.timeScale = 1f;
 		StagLevel = 0;
 		scene1 = false;
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 		// These starting values match lv1, since Letshunt falls back to level 1 when nothing is
 		// chosen.
 		Cash.text = "20";
@@ -75,7 +75,7 @@ public class LevelSelection1 : MonoBehaviour
 		if(Input.GetKey (KeyCode.Escape))
 		{
 			Application.LoadLevel("Startmenu");
-			ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+			audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 			ADManager.BackPress();
 		}
 
@@ -127,7 +127,7 @@ public class LevelSelection1 : MonoBehaviour
 		Coin.text = "50";
 		Gold.text = "5";
 		StagLevel = 1;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 	}
 	public void lv2()
@@ -136,7 +136,7 @@ public class LevelSelection1 : MonoBehaviour
 		Coin.text = "70";
 		Gold.text = "10";
 		StagLevel = 2;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 	}
@@ -146,7 +146,7 @@ public class LevelSelection1 : MonoBehaviour
 		Coin.text = "90";
 		Gold.text = "15";
 		StagLevel = 3;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 	}
@@ -156,7 +156,7 @@ public class LevelSelection1 : MonoBehaviour
 		Coin.text = "110";
 		Gold.text = "20";
 		StagLevel = 4;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 	}
@@ -166,7 +166,7 @@ public class LevelSelection1 : MonoBehaviour
 		Coin.text = "130";
 		Gold.text = "25";
 		StagLevel = 5;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 	}
@@ -176,7 +176,7 @@ public class LevelSelection1 : MonoBehaviour
 		Coin.text = "150";
 		Gold.text = "30";
 		StagLevel = 6;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 	}
@@ -186,7 +186,7 @@ public class LevelSelection1 : MonoBehaviour
 		Coin.text = "200";
 		Gold.text = "50";
 		StagLevel = 7;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 	}
@@ -196,7 +196,7 @@ public class LevelSelection1 : MonoBehaviour
 		Coin.text = "220";
 		Gold.text = "70";
 		StagLevel = 8;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 	}
@@ -206,7 +206,7 @@ public class LevelSelection1 : MonoBehaviour
 		Coin.text = "240";
 		Gold.text = "90";
 		StagLevel = 9;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 		
 	}
@@ -216,14 +216,14 @@ public class LevelSelection1 : MonoBehaviour
 		Coin.text = "270";
 		Gold.text = "100";
 		StagLevel = 10;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 	}
 	public void back()
 	{
 		Application.LoadLevel ("AnimalSelection2");
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = false;
 		ADManager.BackPress();
 	}	
@@ -265,7 +265,7 @@ public class LevelSelection1 : MonoBehaviour
 		loading.SetActive (true);
 
 		StartCoroutine ("gameplay");
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = false;
 	}
 	public void stop()

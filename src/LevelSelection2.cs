@@ -26,7 +26,7 @@ public class LevelSelection2 : MonoBehaviour {
 	public static bool scene2;
 
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 
 	public Text Cash;
 	public Text Coin;
@@ -52,7 +52,7 @@ public class LevelSelection2 : MonoBehaviour {
 		// LionLevel 0 means no level is chosen; Letshunt changes it to 1.
 		LionLevel = 0;
 		scene2 = false;
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 	}
 	
 	// Update is called once per frame
@@ -61,7 +61,7 @@ public class LevelSelection2 : MonoBehaviour {
 		if(Input.GetKey (KeyCode.Escape))
 		{
 			Application.LoadLevel("Startmenu");
-			ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+			audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 			ADManager.BackPress();
 		}
 		// Flags "lv11" to "lv19" hide the locks of Lion levels 2 to 10.
@@ -109,7 +109,7 @@ public class LevelSelection2 : MonoBehaviour {
 		
 		
 		Application.LoadLevel ("AnimalSelection2");
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		ADManager.BackPress();
 	}
 	
@@ -123,7 +123,7 @@ public class LevelSelection2 : MonoBehaviour {
 		Coin.text = "50";
 		Gold.text = "5";
 		LionLevel = 1;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 
@@ -135,7 +135,7 @@ public class LevelSelection2 : MonoBehaviour {
 		Coin.text = "70";
 		Gold.text = "10";
 		LionLevel = 2;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 
@@ -146,7 +146,7 @@ public class LevelSelection2 : MonoBehaviour {
 		Coin.text = "90";
 		Gold.text = "15";
 		LionLevel = 3;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 
@@ -158,7 +158,7 @@ public class LevelSelection2 : MonoBehaviour {
 		Coin.text = "110";
 		Gold.text = "20";
 		LionLevel = 4;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 
@@ -170,7 +170,7 @@ public class LevelSelection2 : MonoBehaviour {
 		Coin.text = "130";
 		Gold.text = "25";
 		LionLevel = 5;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 
@@ -182,7 +182,7 @@ public class LevelSelection2 : MonoBehaviour {
 		Coin.text = "150";
 		Gold.text = "30";
 		LionLevel = 6;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 
@@ -194,7 +194,7 @@ public class LevelSelection2 : MonoBehaviour {
 		Coin.text = "200";
 		Gold.text = "50";
 		LionLevel = 7;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 
@@ -206,7 +206,7 @@ public class LevelSelection2 : MonoBehaviour {
 		Coin.text = "220";
 		Gold.text = "70";
 		LionLevel = 8;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 
@@ -218,7 +218,7 @@ public class LevelSelection2 : MonoBehaviour {
 		Coin.text = "240";
 		Gold.text = "90";
 		LionLevel = 9;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 
@@ -230,7 +230,7 @@ public class LevelSelection2 : MonoBehaviour {
 		Coin.text = "270";
 		Gold.text = "100";
 		LionLevel = 10;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		letshunting.GetComponent<Animator> ().enabled = true;
 
 
@@ -267,7 +267,7 @@ public class LevelSelection2 : MonoBehaviour {
 		loading.SetActive (true);
 
 		StartCoroutine ("gameplay");
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 		
 	}
 	public void stop()

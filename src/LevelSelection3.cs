@@ -20,7 +20,7 @@ public class LevelSelection3 : MonoBehaviour {
 	public GameObject l10;
 	public static bool scene3;
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 	public Text Cash;
 	public Text Coin;
 	public Text Gold;
@@ -38,7 +38,7 @@ public class LevelSelection3 : MonoBehaviour {
 		// nothing picked yet, and Letshunt turns it into 1.
 		ElephantLevel = 0;
 		scene3 = false;
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 		
 		// Defaults match lv1's rewards, since level 1 is the implied choice until a button is
 		// pressed.
@@ -57,7 +57,7 @@ public class LevelSelection3 : MonoBehaviour {
 		if (Input.GetKey(KeyCode.Escape))
 		{
 			Application.LoadLevel("Startmenu");
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			ADManager.BackPress ();
 		}
 		// Key "lv21" hides the overlay l2, so each flag unlocks the level one above it. For
@@ -99,7 +99,7 @@ public class LevelSelection3 : MonoBehaviour {
 		Coin.text = "50";
 		Gold.text = "5";
 		ElephantLevel = 1;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		// Enabling the animator plays the "hunt" button's attention animation. stop() turns it off
 		// again.
 		letshunting.GetComponent<Animator>().enabled = true;
@@ -111,7 +111,7 @@ public class LevelSelection3 : MonoBehaviour {
 		Coin.text = "70";
 		Gold.text = "10";
 		ElephantLevel = 2;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -121,7 +121,7 @@ public class LevelSelection3 : MonoBehaviour {
 		Coin.text = "90";
 		Gold.text = "15";
 		ElephantLevel = 3;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -131,7 +131,7 @@ public class LevelSelection3 : MonoBehaviour {
 		Coin.text = "110";
 		Gold.text = "20";
 		ElephantLevel = 4;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -141,7 +141,7 @@ public class LevelSelection3 : MonoBehaviour {
 		Coin.text = "130";
 		Gold.text = "25";
 		ElephantLevel = 5;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -151,7 +151,7 @@ public class LevelSelection3 : MonoBehaviour {
 		Coin.text = "150";
 		Gold.text = "30";
 		ElephantLevel = 6;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -161,7 +161,7 @@ public class LevelSelection3 : MonoBehaviour {
 		Coin.text = "200";
 		Gold.text = "50";
 		ElephantLevel = 7;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -171,7 +171,7 @@ public class LevelSelection3 : MonoBehaviour {
 		Coin.text = "220";
 		Gold.text = "70";
 		ElephantLevel = 8;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -181,7 +181,7 @@ public class LevelSelection3 : MonoBehaviour {
 		Coin.text = "240";
 		Gold.text = "90";
 		ElephantLevel = 9;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -192,14 +192,14 @@ public class LevelSelection3 : MonoBehaviour {
 		Coin.text = "270";
 		Gold.text = "100";
 		ElephantLevel = 10;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
 	public void back()
 	{
 		Application.LoadLevel ("AnimalSelection2");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		ADManager.BackPress ();
 	}
 	
@@ -236,7 +236,7 @@ public class LevelSelection3 : MonoBehaviour {
 		loading.SetActive (true);
 		// Started by name, so the method name "gameplay" must stay unchanged.
 		StartCoroutine ("gameplay");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 
 	public void stop ()

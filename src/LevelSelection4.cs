@@ -20,7 +20,7 @@ public class LevelSelection4 : MonoBehaviour {
 	public GameObject l10;
 	public static bool scene4;
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 	public Text Cash;
 	public Text Coin;
 	public Text Gold;
@@ -37,7 +37,7 @@ public class LevelSelection4 : MonoBehaviour {
 		// 0 means no level chosen. The reset on entry drops any choice left from an earlier visit.
 		Zebra = 0;
 		scene4 = false;
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 
 		// These defaults equal lv1's rewards because level 1 is assumed until the player picks
 		// another.
@@ -52,7 +52,7 @@ public class LevelSelection4 : MonoBehaviour {
 		if (Input.GetKey(KeyCode.Escape))
 		{
 			Application.LoadLevel("Startmenu");
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			ADManager.BackPress ();
 		}
 		// The zebra flags use the "lv3N" prefix. "lv3N" == 1 unlocks level N+1, for example "lv39"
@@ -94,7 +94,7 @@ public class LevelSelection4 : MonoBehaviour {
 		Coin.text = "50";
 		Gold.text = "5";
 		Zebra = 1;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -104,7 +104,7 @@ public class LevelSelection4 : MonoBehaviour {
 		Coin.text = "70";
 		Gold.text = "10";
 		Zebra = 2;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -114,7 +114,7 @@ public class LevelSelection4 : MonoBehaviour {
 		Coin.text = "90";
 		Gold.text = "15";
 		Zebra = 3;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -124,7 +124,7 @@ public class LevelSelection4 : MonoBehaviour {
 		Coin.text = "110";
 		Gold.text = "20";
 		Zebra = 4;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -134,7 +134,7 @@ public class LevelSelection4 : MonoBehaviour {
 		Coin.text = "130";
 		Gold.text = "25";
 		Zebra = 5;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -144,7 +144,7 @@ public class LevelSelection4 : MonoBehaviour {
 		Coin.text = "150";
 		Gold.text = "30";
 		Zebra = 6;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -154,7 +154,7 @@ public class LevelSelection4 : MonoBehaviour {
 		Coin.text = "200";
 		Gold.text = "50";
 		Zebra = 7;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -164,7 +164,7 @@ public class LevelSelection4 : MonoBehaviour {
 		Coin.text = "220";
 		Gold.text = "70";
 		Zebra = 8;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -174,7 +174,7 @@ public class LevelSelection4 : MonoBehaviour {
 		Coin.text = "240";
 		Gold.text = "90";
 		Zebra = 9;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
@@ -185,14 +185,14 @@ public class LevelSelection4 : MonoBehaviour {
 		Coin.text = "270";
 		Gold.text = "100";
 		Zebra = 10;
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		letshunting.GetComponent<Animator>().enabled = true;
 	}
 	
 	public void back()
 	{
 		Application.LoadLevel ("AnimalSelection2");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		ADManager.BackPress ();
 	}
 	
@@ -226,7 +226,7 @@ public class LevelSelection4 : MonoBehaviour {
 		loading.SetActive (true);
 		// Uses the string overload, so renaming gameplay would silently stop the load.
 		StartCoroutine ("gameplay");
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 	}
 
 	public void stop ()
