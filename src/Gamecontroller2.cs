@@ -45,7 +45,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	bool fail;
 	int totalenemy;
 	int Friend;
-	int counter, pasuecounter;
+	int counter, pausecounter;
 
 	public AudioClip click;
 	GameObject audioSource;
@@ -806,11 +806,11 @@ public class Gamecontroller2 : MonoBehaviour {
 		prefabScorercash = PlayerPrefs.GetInt ("Totalcash");
 		prefabScorergold = PlayerPrefs.GetInt ("Totalgold");
 		
-		Gameplaycoins.text = "" + prefabScorercoins.ToString ();
+		Gameplaycoins.text = prefabScorercoins.ToString ();
 		
-		Gameplaycash.text = "" + prefabScorercash.ToString ();
+		Gameplaycash.text = prefabScorercash.ToString ();
 		
-		Gameplaygold.text = "" + prefabScorergold.ToString ();
+		Gameplaygold.text = prefabScorergold.ToString ();
 
 
 		ADManager.HideNativeBanner("Large");
@@ -823,7 +823,7 @@ public class Gamecontroller2 : MonoBehaviour {
 
 		onebool = false;
 
-		mybool = false;
+		levelEnded = false;
 		onebool = false ;
 		checklvl = false;
 
@@ -839,50 +839,50 @@ public class Gamecontroller2 : MonoBehaviour {
 		// scene loads, so it must be restored here.
 		Time.timeScale = 1;
 
-		M41 = M4.GetComponent<WeaponBehavior>();
-		ShootGun1 = ShootGun.GetComponent<WeaponBehavior>();
-		M2001 = M200.GetComponent<WeaponBehavior>();
-		DubbleBarel1 = DubbleBarel.GetComponent<WeaponBehavior>();
-		Sniper1 = Sniper.GetComponent<WeaponBehavior>();
+		M4Behavior = M4.GetComponent<WeaponBehavior>();
+		ShootGunBehavior = ShootGun.GetComponent<WeaponBehavior>();
+		M200Behavior = M200.GetComponent<WeaponBehavior>();
+		DubbleBarelBehavior = DubbleBarel.GetComponent<WeaponBehavior>();
+		SniperBehavior = Sniper.GetComponent<WeaponBehavior>();
 		
 		
 		// Each weapon starts unowned and is then unlocked only if its PlayerPrefs key is exactly
 		// 1.
-		M41.haveWeapon = false;
-		ShootGun1.haveWeapon = false;
-		M2001.haveWeapon = false;
-		Sniper1.haveWeapon = false;
+		M4Behavior.haveWeapon = false;
+		ShootGunBehavior.haveWeapon = false;
+		M200Behavior.haveWeapon = false;
+		SniperBehavior.haveWeapon = false;
 		
 		
 		if(PlayerPrefs.GetInt("M4") == 1)
 		{
-			M41 = M4.GetComponent<WeaponBehavior>();
-			M41.haveWeapon = true;
+			M4Behavior = M4.GetComponent<WeaponBehavior>();
+			M4Behavior.haveWeapon = true;
 			print("mmm");
 		}
 		
 		if(PlayerPrefs.GetInt("Sgun") == 1)
 		{
-			ShootGun1 = ShootGun.GetComponent<WeaponBehavior>();
-			ShootGun1.haveWeapon = true;
+			ShootGunBehavior = ShootGun.GetComponent<WeaponBehavior>();
+			ShootGunBehavior.haveWeapon = true;
 		}
 		
 		if(PlayerPrefs.GetInt("M200") == 1)
 		{
-			M2001 = M200.GetComponent<WeaponBehavior>();
-			M2001.haveWeapon = true;
+			M200Behavior = M200.GetComponent<WeaponBehavior>();
+			M200Behavior.haveWeapon = true;
 		}
 		
 		if(PlayerPrefs.GetInt("DubbleBarel") == 1)
 		{
-			DubbleBarel1 = DubbleBarel.GetComponent<WeaponBehavior>();
-			DubbleBarel1.haveWeapon = true;
+			DubbleBarelBehavior = DubbleBarel.GetComponent<WeaponBehavior>();
+			DubbleBarelBehavior.haveWeapon = true;
 		}
 		
 		if(PlayerPrefs.GetInt("Sniper") == 1)
 		{
-			Sniper1 = Sniper.GetComponent<WeaponBehavior>();
-			Sniper1.haveWeapon = true;
+			SniperBehavior = Sniper.GetComponent<WeaponBehavior>();
+			SniperBehavior.haveWeapon = true;
 		}
 		
 		
@@ -905,7 +905,7 @@ public class Gamecontroller2 : MonoBehaviour {
 
 		
 		//level failed
-		if (lvlfailled && mybool != true) 
+		if (lvlfailled && levelEnded != true) 
 		{	
 			// With timeScale at 0, Update still runs and UI buttons still respond, but scaled
 			// timers and physics stop.
@@ -937,13 +937,13 @@ public class Gamecontroller2 : MonoBehaviour {
 
 
 			
-			mybool = true;
+			levelEnded = true;
 
 		}
 		
 		
 		//level clear
-		if (clear && mybool != true)
+		if (clear && levelEnded != true)
 		{
 			
 			// The win screen waits for clear, which is set by the wait coroutine about 3 scaled
@@ -972,7 +972,7 @@ public class Gamecontroller2 : MonoBehaviour {
 
 			ADManager.ShowNativeBanner_Small(280, 80, 3,"Small");
 
-			mybool = true;
+			levelEnded = true;
 		}
 
 
@@ -1476,7 +1476,7 @@ public class Gamecontroller2 : MonoBehaviour {
 				
 				
 				
-				totalGold.text = "" + gold.ToString ();// gold you have get in this level
+				totalGold.text = gold.ToString ();// gold you have get in this level
 				// Running total plus this level's award. For example, 100 saved gold plus level
 				// 3's 15 gives 115.
 				prefabScorergold = prefabScorergold + gold;// your total gold
@@ -1484,11 +1484,11 @@ public class Gamecontroller2 : MonoBehaviour {
 				// a button.
 				PlayerPrefs.SetInt ("Totalgold", prefabScorergold); // saving these in player pref and all in other level
 				
-				Totalcoin.text = "" + coins.ToString ();
+				Totalcoin.text = coins.ToString ();
 				prefabScorercoins = prefabScorercoins+coins;
 				PlayerPrefs.SetInt ("Totalcoin", prefabScorercoins);
 				
-				totalCash.text = "" +cash.ToString();
+				totalCash.text = cash.ToString();
 				prefabScorercash = prefabScorercash + cash;
 				PlayerPrefs.SetInt ("Totalcash", prefabScorercash);
 				
@@ -2007,7 +2007,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	/// <summary>
 	/// Set once either end screen has been shown. Start clears it for each scene load.
 	/// </summary>
-	bool mybool;// level completed and level failled
+	bool levelEnded;// level completed and level failled
 
 	public GameObject M4;
 	public GameObject ShootGun;
@@ -2015,11 +2015,11 @@ public class Gamecontroller2 : MonoBehaviour {
 	public GameObject DubbleBarel;
 	public GameObject Sniper;
 	
-	WeaponBehavior M41;
-	WeaponBehavior ShootGun1;
-	WeaponBehavior M2001;
-	WeaponBehavior DubbleBarel1;
-	WeaponBehavior Sniper1;
+	WeaponBehavior M4Behavior;
+	WeaponBehavior ShootGunBehavior;
+	WeaponBehavior M200Behavior;
+	WeaponBehavior DubbleBarelBehavior;
+	WeaponBehavior SniperBehavior;
 	
 
 	bool ad =true;
