@@ -22,7 +22,7 @@ public class GunSeletion : MonoBehaviour {
     bool m5bool;
     bool sniperbool;
     bool ak47bool;
-    bool shoogunbool;
+    bool shootgunbool;
     public Text gunsprizetext, Totalcointext, Totalcashtext, Totalgoldtext;
     public GameObject RightArrow;
     public GameObject LeftArrow, Camera, Pleasebuy;
@@ -49,7 +49,7 @@ public class GunSeletion : MonoBehaviour {
         m5bool = false;
         ak47bool = false;
         sniperbool = false;
-        shoogunbool = false;
+        shootgunbool = false;
     }
     /// <summary>
     /// Moves to the next weapon. The guard allows any value from 1 up, so the upper bound of 5
@@ -159,7 +159,7 @@ public class GunSeletion : MonoBehaviour {
                 Lock.SetActive(false);
                 Unlock.SetActive(true);
                 Gunprize.SetActive(false);
-                shoogunbool = true;
+                shootgunbool = true;
             }
             else
             {
@@ -594,15 +594,14 @@ public class GunSeletion : MonoBehaviour {
     public void CashToCoin()
     {
         audioSource.GetComponent<AudioSource>().PlayOneShot(click);
-        int Gettotalcash = PlayerPrefs.GetInt("Totalcash");
-        int getTotlacoins = PlayerPrefs.GetInt("Totalcoin");
-        if (Gettotalcash>0)
+        int totalcash = PlayerPrefs.GetInt("Totalcash");
+        int totalcoins = PlayerPrefs.GetInt("Totalcoin");
+        if (totalcash>0)
         {
-            Gettotalcash *= 4;
-            getTotlacoins += Gettotalcash;
-            PlayerPrefs.SetInt("Totalcoin", getTotlacoins);
-            int zero = 0;
-            PlayerPrefs.SetInt("Totalcash",zero);
+            totalcash *= 4;
+            totalcoins += totalcash;
+            PlayerPrefs.SetInt("Totalcoin", totalcoins);
+            PlayerPrefs.SetInt("Totalcash", 0);
         }
         else
         {
@@ -617,15 +616,14 @@ public class GunSeletion : MonoBehaviour {
     public void GoldToCoin()
     {
         audioSource.GetComponent<AudioSource>().PlayOneShot(click);
-        int Gettotalgold = PlayerPrefs.GetInt("Totalgold");
-        int getTotlacoins = PlayerPrefs.GetInt("Totalcoin");
-        if (Gettotalgold>0)
+        int totalgold = PlayerPrefs.GetInt("Totalgold");
+        int totalcoins = PlayerPrefs.GetInt("Totalcoin");
+        if (totalgold>0)
         {
-            Gettotalgold *= 20;
-            getTotlacoins += Gettotalgold;
-            PlayerPrefs.SetInt("Totalcoin", getTotlacoins);
-            int zero = 0;
-            PlayerPrefs.SetInt("Totalgold", zero);
+            totalgold *= 20;
+            totalcoins += totalgold;
+            PlayerPrefs.SetInt("Totalcoin", totalcoins);
+            PlayerPrefs.SetInt("Totalgold", 0);
         }
         else
         {
