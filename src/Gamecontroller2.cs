@@ -357,7 +357,7 @@ public class Gamecontroller2 : MonoBehaviour {
 		}
 
 
-		//elephate
+		//elephant
 		if (LevelSelection3.ElephantLevel == 1) 
 		{
 			playerTag.transform.position = new Vector3(73.86056f, 11.76f, -83.53866f);
@@ -1191,7 +1191,7 @@ public class Gamecontroller2 : MonoBehaviour {
 				
 				
 				
-				//elephate
+				//elephant
 				if(LevelSelection3.ElephantLevel == 1)
 				{
 					coins = 50;
@@ -1879,7 +1879,7 @@ public class Gamecontroller2 : MonoBehaviour {
 	}
 	
 	
-	// When pused button is pressed
+	// When pause button is pressed
 	public void Paused()
 	{
 		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
